@@ -3,7 +3,6 @@ using System.Web.SessionState;
 using WACommon.Web;
 using QuasaLia.WADAL.Projects;
 using QuasaLia.WADAL.Users;
-using QuasaLia.WAModel.Projects;
 using QuasaLia.WAModel.Users;
 
 public partial class Account_DetailList : BasePage, IRequiresSessionState
