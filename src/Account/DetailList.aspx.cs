@@ -19,12 +19,12 @@ public partial class Account_DetailList : BasePage, IRequiresSessionState
             string requestTab = QueryHelper.QueryString("tab");
             // The match is case-sensitive, and a missing or unknown tab matches nothing, so it
             // falls back to "basic".
-            string[] testTabs = { "basic", "account", "notice", "projectlist", "backlist" };
-            foreach (string tab in testTabs)
+            string[] tabs = { "basic", "account", "notice", "projectlist", "backlist" };
+            foreach (string tab in tabs)
             {
                 if (tab == requestTab) return requestTab;
             }
-            return testTabs[0];
+            return tabs[0];
         }
     }
 
