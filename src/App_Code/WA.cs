@@ -48,9 +48,9 @@ namespace QuasaLia.WADAL.Users
 {
     public class UserTransaction
     {
-        public DataSet GetList(string strWhere, string filedOrder)
+        public DataSet GetList(string strWhere, string fieldOrder)
         {
-            return WACommon.Web.DbHelper.Query("select * from UserTransaction where " + strWhere + " order by " + filedOrder);
+            return WACommon.Web.DbHelper.Query("select * from UserTransaction where " + strWhere + " order by " + fieldOrder);
         }
     }
 }
