@@ -19,12 +19,12 @@ public partial class Account_DetailList : BasePage, IRequiresSessionState
             string requestTab = QueryHelper.QueryString("tab");
             // The match is case-sensitive, and a missing or unknown tab matches nothing, so it
             // falls back to "basic".
-            string[] tabs = { "basic", "account", "notice", "projectlist", "backlist" };
-            foreach (string tab in tabs)
+            string[] tabNames = { "basic", "account", "notice", "projectlist", "backlist" };
+            foreach (string tab in tabNames)
             {
                 if (tab == requestTab) return requestTab;
             }
-            return tabs[0];
+            return tabNames[0];
         }
     }
 
